@@ -15,6 +15,7 @@ namespace ResultadoEmpresarial
             try
             {
                 con.ConnectionString = "Data Source = 'PAINEL'; Initial Catalog = 'crm'; User id=sa; Password=<password>; Min Pool Size=5;Max Pool Size=250; Connect Timeout=20";
+                Servidor = con.DataSource;
             }
             catch (Exception e)
             {
