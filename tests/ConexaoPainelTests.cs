@@ -1,3 +1,4 @@
+using System.Data;
 using ResultadoEmpresarial;
 using Xunit;
 
@@ -7,5 +8,22 @@ public class ConexaoPainelTests
     public void BuscaServidorNamesTheServer()
     {
         Assert.Equal("PAINEL", new ConexaoPainel().buscaServidor());
+    }
+    [Fact]
+    public void ConectarOpensOneConnection()
+    {
+        var painel = new ConexaoPainel();
+        Assert.Same(painel.conectar(), painel.conectar());
+        Assert.Equal(ConnectionState.Open, painel.conectar().State);
+    }
+    [Fact]
+    public void DesconectarClosesTheConnection()
+    {
+        var painel = new ConexaoPainel();
+        painel.desconectar();
+        var con = painel.conectar();
+        painel.desconectar();
+        painel.desconectar();
+        Assert.Equal(ConnectionState.Closed, con.State);
     }
 }
