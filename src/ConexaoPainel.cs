@@ -50,11 +50,9 @@ namespace ResultadoEmpresarial
         {
             // Cuts from the last backslash to the end, so "HOST\INST" gives "HOST". A name with no
             // backslash, or with one only at index 0, is returned unchanged.
-            int c = Servidor.LastIndexOf('\\');
-            int i = Servidor.Length;
-            int z = i - c;
-            if (c > 0)
-                return Servidor.Remove(c, z);
+            int barra = Servidor.LastIndexOf('\\');
+            if (barra > 0)
+                return Servidor.Remove(barra, Servidor.Length - barra);
             else
                 return Servidor;
         }
